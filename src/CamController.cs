@@ -4,6 +4,8 @@ public partial class CamController : MonoBehaviour
 {
     public float tiltAngle=20f;
     public float camMoveThreshold=0.1f;
+    float prevTargetCamAngle;
+    float prevCamAngle;
     void Awake ()
     {
 

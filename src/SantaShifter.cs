@@ -19,6 +19,11 @@ public partial class SantaShifter : MonoBehaviour
 
     public float accClamp=0.5f;
 
+    public Transform santaTransform;
+    int santaCount;
+    Vector3[] santaOriginalPos;
+    float previousTargetAccX, currentAccX, previousAccX;
+
 	void Update ()
 	{
         float x;
