@@ -21,31 +21,30 @@ public partial class CamController : MonoBehaviour
     {
         Vector3 localEulerAngles = transform.localEulerAngles;
 
-        float num = Input.acceleration.x;
-        float num2 = num * this.tiltAngle;
-        float num3;
+        float newTargetCamAngle = Input.acceleration.x * tiltAngle;
+        float targetCamAngle;
         // Target changes under 1 degree are ignored, so sensor jitter does not retarget the
         // camera.
-        if (Mathf.Abs(num2 - this.prevTargetCamAngle) < 1f)
+        if (Mathf.Abs(newTargetCamAngle - prevTargetCamAngle) < 1f)
         {
-            num3 = this.prevTargetCamAngle;
+            targetCamAngle = prevTargetCamAngle;
         }
         else
         {
-            num3 = num2;
-            this.prevTargetCamAngle = num3;
+            targetCamAngle = newTargetCamAngle;
+            prevTargetCamAngle = targetCamAngle;
         }
-        float num4 = localEulerAngles.y;
+        float camAngle = localEulerAngles.y;
         // Euler y comes back in 0..360, so 350 becomes -10 to compare with the signed target.
-        if (num4 > 180f)
+        if (camAngle > 180f)
         {
-            num4 = -(360f - num4);
+            camAngle = -(360f - camAngle);
         }
-        float num5 = num3 - num4;
+        float angleGap = targetCamAngle - camAngle;
         // Each frame moves a tenth of the remaining gap, capped at 15 degrees; a 30 degree gap
         // turns 3 degrees.
-        localEulerAngles.y = localEulerAngles.y + Mathf.Clamp(num5 * 0.1f, -15f, 15f);
-        base.transform.localEulerAngles = localEulerAngles;
-        this.prevCamAngle = localEulerAngles.y;
+        localEulerAngles.y = localEulerAngles.y + Mathf.Clamp(angleGap * 0.1f, -15f, 15f);
+        transform.localEulerAngles = localEulerAngles;
+        prevCamAngle = localEulerAngles.y;
     }
 }
