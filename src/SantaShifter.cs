@@ -26,26 +26,25 @@ public partial class SantaShifter : MonoBehaviour
 
 	void Update ()
 	{
-        float x;
-        x = Input.acceleration.x;
-		float value;
+        float accX = Input.acceleration.x;
+		float targetAccX;
 		// Readings within 0.05 of the last target are ignored to damp jitter; new targets are
 		// clamped to plus or minus 0.5.
-		if (Mathf.Abs (x - previousTargetAccX) < 0.05f) {
-			value = previousTargetAccX;
+		if (Mathf.Abs (accX - previousTargetAccX) < 0.05f) {
+			targetAccX = previousTargetAccX;
 		} else {
-			value = Mathf.Clamp (x, -0.5f, 0.5f);
-			previousTargetAccX = value;
+			targetAccX = Mathf.Clamp (accX, -0.5f, 0.5f);
+			previousTargetAccX = targetAccX;
 		}
 		// Eases a tenth of the way toward the target each frame.
-		currentAccX += (value - currentAccX) * 0.1f;
-		previousAccX = x;
+		currentAccX += (targetAccX - currentAccX) * 0.1f;
+		previousAccX = accX;
 		for (int i = 0; i < santaCount; i++) {
 			Transform child = santaTransform.GetChild (i);
-			Vector3 vector = santaOriginalPos [i];
+			Vector3 position = santaOriginalPos [i];
 			// Shift scales with local z, so deeper figures slide farther, giving parallax.
-			vector.x -= currentAccX * parallaxAmount * vector.z;
-			child.localPosition = vector;
+			position.x -= currentAccX * parallaxAmount * position.z;
+			child.localPosition = position;
 		}
     }
 }
