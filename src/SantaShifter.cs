@@ -29,11 +29,11 @@ public partial class SantaShifter : MonoBehaviour
         float accX = Input.acceleration.x;
 		float targetAccX;
 		// Readings within 0.05 of the last target are ignored to damp jitter; new targets are
-		// clamped to plus or minus 0.5.
+		// clamped to plus or minus accClamp.
 		if (Mathf.Abs (accX - previousTargetAccX) < 0.05f) {
 			targetAccX = previousTargetAccX;
 		} else {
-			targetAccX = Mathf.Clamp (accX, -0.5f, 0.5f);
+			targetAccX = Mathf.Clamp (accX, -accClamp, accClamp);
 			previousTargetAccX = targetAccX;
 		}
 		// Eases a tenth of the way toward the target each frame.
